@@ -38,7 +38,6 @@ namespace MCP_BASE
 			//該当する文字列がない場合はnullを返す。
 			string localizedString;
 			try {
-				System.Globalization.CultureInfo en = new System.Globalization.CultureInfo("en-US");
 				localizedString = _resourceManager.GetString(value, Culture);
 			} catch (System.Exception) {
 				localizedString = null;
