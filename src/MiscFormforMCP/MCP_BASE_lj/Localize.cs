@@ -104,8 +104,6 @@ namespace MCP_BASE
 		/// </reason>
 		public static void LoadResource()
 		{
-			Assembly asm = System.Reflection.Assembly.GetExecutingAssembly();
-			asm.GetName().Name = "MCP_BASE";
 			// リソースの読み込みを行うアセンブリを取得
 			_asm = Assembly.GetExecutingAssembly();
 			// リソースから、ローカライズされた文字列を読み込むインスタンスを生成
